@@ -40,7 +40,7 @@ namespace torneTec.Veos.Common.Components.PersistenceManager
             try
             {
                 XElement root = XDocument.Load(osaFile).Element("SimulationSystem");
-                simulationSystem = new SimulationSystem(Guid.Parse((string)root?.Attribute("Id")), (string)root.Attribute("Name"));
+                simulationSystem = new SimulationSystem(Guid.Parse((string)root.Attribute("Id")), (string)root.Attribute("Name"));
             }
             catch (Exception exception)
             {
